@@ -75,7 +75,7 @@ public class oddtouch : MonoBehaviour
 
     /// <summary>
     /// The level, saved to PlayerPrefs under "DieCount" on every FixedUpdate and read back in
-    /// Start.
+    /// Awake.
     /// </summary>
     public static int DieCount;
     public static float saveVer;
@@ -89,8 +89,9 @@ public class oddtouch : MonoBehaviour
     {
         ani = GetComponent<Animator>();
         ani.SetFloat("emotion", 1);
-        // Awake runs before Start, so this uses the static DieCount already in memory, not the
-        // value Start loads.
+        // GetInt returns 0 when there is no saved key, so a fresh install starts at level 0; the
+        // saved level is read before health is set from it.
+        DieCount = PlayerPrefs.GetInt("DieCount");
         point = 300 + DieCount * 50;
         saveVer = 300 + DieCount * 50;
         GameObject.Instantiate(flashGO, new Vector3(0, 0, 0), transform.rotation);
@@ -525,8 +526,6 @@ public class oddtouch : MonoBehaviour
 
     void Start()//처음실행
     {
-        // GetInt returns 0 when there is no saved key, so a fresh install starts at level 0.
-        DieCount = PlayerPrefs.GetInt("DieCount");
         ani.SetFloat("emotion", 1);
         // RandomCreate is still 0 here, so this call creates nothing.
         Invoke("ddada", 0.1f);
