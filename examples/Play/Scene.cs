@@ -50,17 +50,20 @@ public class Scene
         flashGO.AddComponent<Renderer>();
         foreach (var name in new[] { "stoneclone", "meteorO", "DiamondStoneO", "DiamondDarkStoneO", "UFOO", "CascleO" })
         {
-            Template(name).AddComponent<stonemove>();
-            Template(name).AddComponent<Rigidbody2D>();
+            var stone = Template(name);
+            stone.AddComponent<stonemove>();
+            stone.AddComponent<Rigidbody2D>();
         }
-        Template("meteorOB").AddComponent<BstoneMove>();
-        Template("meteorOB").AddComponent<Rigidbody2D>();
+        var meteorOB = Template("meteorOB");
+        meteorOB.AddComponent<BstoneMove>();
+        meteorOB.AddComponent<Rigidbody2D>();
         foreach (var name in new[] { "treeO", "treeOB", "DirtIslandO", "DirtIslandOB", "waterIslandOB" })
             Template(name).AddComponent<islandmove>();
         foreach (var name in new[] { "glassblcokO", "glassblcokOB" })
         {
-            Template(name).layer = LayerMask.NameToLayer("block");
-            Template(name).AddComponent<BoxCollider2D>();
+            var block = Template(name);
+            block.layer = LayerMask.NameToLayer("block");
+            block.AddComponent<BoxCollider2D>();
         }
         Template("unlock").AddComponent<Rigidbody2D>();
 
