@@ -32,7 +32,7 @@ public class BstoneMove : MonoBehaviour
         // Only colliders on the "block" layer within 1 unit below count.
         RaycastHit2D rayHit2 = Physics2D.Raycast(frontVec, Vector2.down, 1, LayerMask.GetMask("block"));
 
-        if(rayHit2.collider != null)
+        if(rayHit2.collider != null && StoneMove1 != 0)
         {
             StoneMove1 = StoneMove1 * (-1);
             // Also drops any pending Think so it cannot overwrite the reversed direction.

@@ -99,79 +99,64 @@ public class oddtouch : MonoBehaviour
         ani.SetFloat("emotion", 5);//디졸브에서 돌
 
 
-        // Each loop runs at most once, because the count is set to -1 inside, so any kind with a
-        // positive count respawns a single object.
-        while (Stones > 0)//돌생성
+        // Each kind respawns as many objects as its count, and the count is kept for the next reload.
+        for (int i = 0; i < Stones; i++)//돌생성
         {
             GameObject.Instantiate(stoneclone, new Vector3(0, 0, 0), transform.rotation);
-            Stones = -1;
         }
-        while (meteors > 0)//운석
+        for (int i = 0; i < meteors; i++)//운석
         {
             GameObject.Instantiate(meteorO, new Vector3(0, 0, 0), transform.rotation);
-            meteors = -1;
         }
-        while (meteorsB > 0)//꽃운석
+        for (int i = 0; i < meteorsB; i++)//꽃운석
         {
             GameObject.Instantiate(meteorOB, new Vector3(0, 0, 0), transform.rotation);
-            meteorsB = -1;
         }
-        while (dirtislands > 0)//섬 땅
+        for (int i = 0; i < dirtislands; i++)//섬 땅
         {
             // The height is fixed per kind and matches the height ddada uses for it, so a
             // respawned object appears at the same height as a new one.
             GameObject.Instantiate(DirtIslandO, new Vector3(RandomX, 5, 0), transform.rotation);
-            dirtislands = -1;
         }
-        while (waterislands > 0)//섬물
+        for (int i = 0; i < waterislands; i++)//섬물
         {
             GameObject.Instantiate(waterIslandOB, new Vector3(RandomX, RandomY, 0), transform.rotation);
-            waterislands = -1;
         }
-        while (flowerglassblcoks > 0)//꽃 블럭
+        for (int i = 0; i < flowerglassblcoks; i++)//꽃 블럭
         {
             GameObject.Instantiate(glassblcokOB, new Vector3(0, 0, 0), transform.rotation);
-            flowerglassblcoks = -1;
         }
-        while (flowerdirtislands > 0)//꽃 땅
+        for (int i = 0; i < flowerdirtislands; i++)//꽃 땅
         {
             GameObject.Instantiate(DirtIslandOB, new Vector3(RandomX, 6, 0), transform.rotation);
-            flowerdirtislands = -1;
         }
-        while (UFOs > 0)//UFO
+        for (int i = 0; i < UFOs; i++)//UFO
         {
             GameObject.Instantiate(UFOO, new Vector3(RandomX, 0, 0), transform.rotation);
-            UFOs = -1;
         }
-        while (glassblcoks > 0)//유리
+        for (int i = 0; i < glassblcoks; i++)//유리
         {
             GameObject.Instantiate(glassblcokO, new Vector3(RandomX, 4, 0), transform.rotation);
-            glassblcoks = -1;
         }
-        while (diamondblackStones > 0)//다이아 어두운 돌
+        for (int i = 0; i < diamondblackStones; i++)//다이아 어두운 돌
         {
             GameObject.Instantiate(DiamondDarkStoneO, new Vector3(0, 0, 0), transform.rotation);
-            diamondblackStones = -1;
         }
-        while (diamondstones > 0)//diamondstones
+        for (int i = 0; i < diamondstones; i++)//diamondstones
         {
             GameObject.Instantiate(DiamondStoneO, new Vector3(0, 0, 0), transform.rotation);
-            diamondstones = -1;
         }
-        while (treeBs > 0)//꽃나무
+        for (int i = 0; i < treeBs; i++)//꽃나무
         {
             GameObject.Instantiate(treeOB, new Vector3(RandomX, 2, 0), transform.rotation);
-            treeBs = -1;
         }
-        while (trees > 0)//나무
+        for (int i = 0; i < trees; i++)//나무
         {
             GameObject.Instantiate(treeO, new Vector3(RandomX, 3, 0), transform.rotation);
-            trees = -1;
         }
-        while (cascles > 0)//카싹 조각
+        for (int i = 0; i < cascles; i++)//카싹 조각
         {
             GameObject.Instantiate(CascleO, new Vector3(0, 0, 0), transform.rotation);
-            cascles = -1;
         }
 
 

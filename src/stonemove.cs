@@ -33,11 +33,14 @@ public class stonemove : MonoBehaviour
         // A result of 0 rolls again right away, so the horizontal direction always ends up as -1
         // or 1.
         Newmove = Random.Range(-1, 2);
-        Invoke("Poop", 0f);
 
         if (Newmove == 0)
         {
             Invoke("Think", 0f);
+        }
+        else
+        {
+            Invoke("Poop", 0f);
         }
 
     }
@@ -63,7 +66,6 @@ public class stonemove : MonoBehaviour
         // With Newmove 1 and StoneUp -1, the velocity is (0.6, -0.4).
         rigid.velocity = new Vector2(Newmove * 0.6f, StoneUp * 0.4f);//속도
         Invoke("Think", 40f);
-        Invoke("Poop", 40f);
 
 
     }

@@ -209,6 +209,12 @@ public class GameTests
         GameObject.Instantiate(scene.touch.glassblcokO, new Vector3(meteor.transform.position.x + Math.Sign(way) * 2.4f, -1, 0), new Quaternion());
         scene.Do("wait 0.04");
         Assert.Equal(-way, meteor.GetComponent<Rigidbody2D>().velocity.x);
+
+        // Four 40 s rerolls later the stone still waits on no more than its two rerolls and its rise.
+        scene.Do("wait 160");
+        var invokes = (System.Collections.Generic.List<(MonoBehaviour target, string method, double due)>)typeof(Engine)
+            .GetField("invokes", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Assert.InRange(invokes.Count(i => i.target.gameObject == stone), 1, 3);
     }
 
     [Fact]
@@ -245,12 +251,12 @@ public class GameTests
     }
 
     [Fact]
-    public void ACharacterWakingWithDecorationsSpawnsOneOfEachKind()
+    public void ACharacterWakingWithDecorationsSpawnsAllOfEachKindAndKeepsTheirCounts()
     {
         Engine.Clear();
         foreach (var kind in Kinds)
             typeof(oddtouch).GetField(kind.count).SetValue(null, 2);
         scene = new Scene();
-        Assert.All(Kinds, kind => Assert.Single(Live(kind.template)));
+        Assert.All(Kinds, kind => Assert.Equal((2, 2), (Live(kind.template).Length, (int)typeof(oddtouch).GetField(kind.count).GetValue(null))));
     }
 }
