@@ -465,7 +465,7 @@ public class oddtouch : MonoBehaviour
     /// </summary>
     void des()
     {
-        GameObject flash_mdl = GameObject.Instantiate(flashGO, new Vector3(0, 0, 0), transform.rotation);
+        GameObject.Instantiate(flashGO, new Vector3(0, 0, 0), transform.rotation);
         ani.SetFloat("emotion", 1);
         Invoke("up", 1f);//커짐
         Debug.Log("성공");
@@ -480,8 +480,7 @@ public class oddtouch : MonoBehaviour
         // per run.
         if (DieCount == 5)
         {
-            GameObject crush_mdl = GameObject.Instantiate(unlock, new Vector3((0), (0), 0), transform.rotation);
-            crush_mdl.GetComponent<Rigidbody2D>();
+            GameObject.Instantiate(unlock, new Vector3((0), (0), 0), transform.rotation);
         }
 
     }
@@ -500,7 +499,7 @@ public class oddtouch : MonoBehaviour
             DieCount = 0;
             point = 300;
             saveVer = 300;
-            GameObject flash_mdl = GameObject.Instantiate(flashGO, new Vector3(0, 0, 0), transform.rotation);
+            GameObject.Instantiate(flashGO, new Vector3(0, 0, 0), transform.rotation);
             ani.SetFloat("emotion", 1);
         }
 
@@ -583,78 +582,78 @@ public class oddtouch : MonoBehaviour
         //생성
         if (RandomCreate >= 1 && RandomCreate <= 20)//돌
         {
-            GameObject flash_mdl = GameObject.Instantiate(stoneclone, new Vector3(0, 0, 0), transform.rotation);
+            GameObject.Instantiate(stoneclone, new Vector3(0, 0, 0), transform.rotation);
             Stones = Stones + 1;
         }
         if (RandomCreate >= 21 && RandomCreate <= 45)//운석
         {
-            GameObject flash_mdl = GameObject.Instantiate(meteorO, new Vector3(0, 0, 0), transform.rotation);
+            GameObject.Instantiate(meteorO, new Vector3(0, 0, 0), transform.rotation);
             meteors++;
         }
         if (RandomCreate >= 46 && RandomCreate <= 50)//꽃운석
         {
-            GameObject flash_mdl = GameObject.Instantiate(meteorOB, new Vector3(0, 0, 0), transform.rotation);
+            GameObject.Instantiate(meteorOB, new Vector3(0, 0, 0), transform.rotation);
             meteorsB = meteorsB + 1;
         }
 
         if (RandomCreate >= 51 && RandomCreate <= 70)//다이아 돌
         {
-            GameObject flash_mdl = GameObject.Instantiate(DiamondStoneO, new Vector3(0, 0, 0), transform.rotation);
+            GameObject.Instantiate(DiamondStoneO, new Vector3(0, 0, 0), transform.rotation);
             diamondstones = diamondstones + 1;
         }
         if (RandomCreate >= 71 && RandomCreate <= 90)//다이아 블랙 돌
         {
-            GameObject flash_mdl = GameObject.Instantiate(DiamondDarkStoneO, new Vector3(0, 0, 0), transform.rotation);
+            GameObject.Instantiate(DiamondDarkStoneO, new Vector3(0, 0, 0), transform.rotation);
             diamondblackStones = diamondblackStones + 1;
         }
         if (RandomCreate >= 91 && RandomCreate <= 100)//UFO
         {
-            GameObject UFO_mdl = GameObject.Instantiate(UFOO, new Vector3(RandomX, 0, 0), transform.rotation);
+            GameObject.Instantiate(UFOO, new Vector3(RandomX, 0, 0), transform.rotation);
             UFOs = UFOs + 1;
         }
         if (RandomCreate >= 101 && RandomCreate <= 120)//섬띵
         {
-            GameObject Straps_mdl = GameObject.Instantiate(DirtIslandO, new Vector3((RandomX), 5, 0), transform.rotation);
+            GameObject.Instantiate(DirtIslandO, new Vector3((RandomX), 5, 0), transform.rotation);
             dirtislands = dirtislands + 1;
         }
         if (RandomCreate >= 121 && RandomCreate <= 145)//꽃띵
         {
-            GameObject Straps_mdl = GameObject.Instantiate(DirtIslandOB, new Vector3((RandomX), 6, 0), transform.rotation);
+            GameObject.Instantiate(DirtIslandOB, new Vector3((RandomX), 6, 0), transform.rotation);
             flowerdirtislands = flowerdirtislands + 1;
         }
         if (RandomCreate >= 146 && RandomCreate <= 150)//유리블럭
         {
-            GameObject glass1B_mdl = GameObject.Instantiate(glassblcokO, new Vector3((RandomX), 4, 0), transform.rotation);
+            GameObject.Instantiate(glassblcokO, new Vector3((RandomX), 4, 0), transform.rotation);
             glassblcoks = glassblcoks + 1;
         }
         if (RandomCreate >= 151 && RandomCreate <= 170)//유리블럭
         {
-            GameObject glass2B_mdl = GameObject.Instantiate(glassblcokO, new Vector3((RandomX), 3, 0), transform.rotation);
+            GameObject.Instantiate(glassblcokO, new Vector3((RandomX), 3, 0), transform.rotation);
             glassblcoks = glassblcoks + 1;
         }
         if (RandomCreate >= 171 && RandomCreate <= 195)//꽃 유리블럭
         {
-            GameObject glass3B_mdl = GameObject.Instantiate(glassblcokOB, new Vector3((0), (0), 0), transform.rotation);
+            GameObject.Instantiate(glassblcokOB, new Vector3((0), (0), 0), transform.rotation);
             flowerglassblcoks = flowerglassblcoks + 1;
         }
         if (RandomCreate >= 196 && RandomCreate <= 200)//꽃고리
         {
-            GameObject cascle_mdl = GameObject.Instantiate(CascleO, new Vector3((0), (0), 0), transform.rotation);
+            GameObject.Instantiate(CascleO, new Vector3((0), (0), 0), transform.rotation);
             cascles = cascles + 1;
         }
         if (RandomCreate >= 201 && RandomCreate <= 250)//나무
         {
-            GameObject tree_mdl = GameObject.Instantiate(treeO, new Vector3((RandomX), 3, 0), transform.rotation);
+            GameObject.Instantiate(treeO, new Vector3((RandomX), 3, 0), transform.rotation);
             trees = trees + 1;
         }
         if (RandomCreate >= 251 && RandomCreate <= 300)//꽃나무
         {
-            GameObject flower_mdl = GameObject.Instantiate(treeOB, new Vector3((RandomX), 2, 0), transform.rotation);
+            GameObject.Instantiate(treeOB, new Vector3((RandomX), 2, 0), transform.rotation);
             treeBs = treeBs + 1;
         }
         if (RandomCreate >= 301 && RandomCreate <= 350)//섬물
         {
-            GameObject waterIslandO_mdl = GameObject.Instantiate(waterIslandOB, new Vector3((RandomX), RandomY, 0), transform.rotation);
+            GameObject.Instantiate(waterIslandOB, new Vector3((RandomX), RandomY, 0), transform.rotation);
             waterislands = waterislands + 1;
         }
     }
