@@ -171,7 +171,7 @@ public class oddtouch : MonoBehaviour
         {
             if (Input.GetMouseButtonUp(0))//왼쪽키
             {
-                (sound).PlayOneShot(hit);//소리
+                sound.PlayOneShot(hit);//소리
 
 
                 // Random.Range with ints excludes the max, and the later checks overwrite the
@@ -232,70 +232,70 @@ public class oddtouch : MonoBehaviour
                     {
                         // The number object shown depends on damage; only damage 1 to 3 get a real
                         // upward push.
-                        GameObject crush_mdl = GameObject.Instantiate(crush, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(crush, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 5, ForceMode2D.Impulse);//튀겨져나감
                     }
 
                     if (damage == 2)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(Scri, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(Scri, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 4.5f, ForceMode2D.Impulse);//튀겨져나감
                     }
 
                     if (damage == 3)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(Ncri, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(Ncri, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 4.3f, ForceMode2D.Impulse);//튀겨져나감
                     }
 
                     if (damage == 4)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(Bcri, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(Bcri, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
                     }
 
                     if (damage == 5)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(BScri, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(BScri, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
                     }
 
                     if (damage == 6)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(Rcri, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(Rcri, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
                     }
 
                     if (damage == 7)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(BRcri, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(BRcri, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
 
                     }
 
                     if (damage == 8)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(EightC, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(EightC, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
                     }
 
                     if (damage == 9)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(NineC, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(NineC, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
 
                     }
 
                     if (damage == 10)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(TenC, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(TenC, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
 
                     }
 
                     if (damage == 11)
                     {
-                        GameObject crush_mdl = GameObject.Instantiate(ElvenC, new Vector3((0 + RandomX), (0 + RandomY), 0), transform.rotation);
+                        GameObject crush_mdl = GameObject.Instantiate(ElvenC, new Vector3(RandomX, RandomY, 0), transform.rotation);
                         crush_mdl.GetComponent<Rigidbody2D>().AddForce(Vector2.up * 0.1f, ForceMode2D.Impulse);//튀겨져나감
 
                     }
@@ -338,7 +338,7 @@ public class oddtouch : MonoBehaviour
                 // The ranges are checked in order and a later match wins, so a roll of 100 gives 5
                 // instead of 4 once DieCount is 5 or more. If no range matches, damage keeps its
                 // previous value.
-                if (cri == 0 + 0 || cri == 60 || (cri >= 1 && cri <= 60))//나름 확률이 높은 공격
+                if (cri >= 0 && cri <= 60)//나름 확률이 높은 공격
                 {
                     damage = 1;
                 }
@@ -480,7 +480,7 @@ public class oddtouch : MonoBehaviour
         // per run.
         if (DieCount == 5)
         {
-            GameObject.Instantiate(unlock, new Vector3((0), (0), 0), transform.rotation);
+            GameObject.Instantiate(unlock, new Vector3(0, 0, 0), transform.rotation);
         }
 
     }
@@ -613,47 +613,47 @@ public class oddtouch : MonoBehaviour
         }
         if (RandomCreate >= 101 && RandomCreate <= 120)//섬띵
         {
-            GameObject.Instantiate(DirtIslandO, new Vector3((RandomX), 5, 0), transform.rotation);
+            GameObject.Instantiate(DirtIslandO, new Vector3(RandomX, 5, 0), transform.rotation);
             dirtislands = dirtislands + 1;
         }
         if (RandomCreate >= 121 && RandomCreate <= 145)//꽃띵
         {
-            GameObject.Instantiate(DirtIslandOB, new Vector3((RandomX), 6, 0), transform.rotation);
+            GameObject.Instantiate(DirtIslandOB, new Vector3(RandomX, 6, 0), transform.rotation);
             flowerdirtislands = flowerdirtislands + 1;
         }
         if (RandomCreate >= 146 && RandomCreate <= 150)//유리블럭
         {
-            GameObject.Instantiate(glassblcokO, new Vector3((RandomX), 4, 0), transform.rotation);
+            GameObject.Instantiate(glassblcokO, new Vector3(RandomX, 4, 0), transform.rotation);
             glassblcoks = glassblcoks + 1;
         }
         if (RandomCreate >= 151 && RandomCreate <= 170)//유리블럭
         {
-            GameObject.Instantiate(glassblcokO, new Vector3((RandomX), 3, 0), transform.rotation);
+            GameObject.Instantiate(glassblcokO, new Vector3(RandomX, 3, 0), transform.rotation);
             glassblcoks = glassblcoks + 1;
         }
         if (RandomCreate >= 171 && RandomCreate <= 195)//꽃 유리블럭
         {
-            GameObject.Instantiate(glassblcokOB, new Vector3((0), (0), 0), transform.rotation);
+            GameObject.Instantiate(glassblcokOB, new Vector3(0, 0, 0), transform.rotation);
             flowerglassblcoks = flowerglassblcoks + 1;
         }
         if (RandomCreate >= 196 && RandomCreate <= 200)//꽃고리
         {
-            GameObject.Instantiate(CascleO, new Vector3((0), (0), 0), transform.rotation);
+            GameObject.Instantiate(CascleO, new Vector3(0, 0, 0), transform.rotation);
             cascles = cascles + 1;
         }
         if (RandomCreate >= 201 && RandomCreate <= 250)//나무
         {
-            GameObject.Instantiate(treeO, new Vector3((RandomX), 3, 0), transform.rotation);
+            GameObject.Instantiate(treeO, new Vector3(RandomX, 3, 0), transform.rotation);
             trees = trees + 1;
         }
         if (RandomCreate >= 251 && RandomCreate <= 300)//꽃나무
         {
-            GameObject.Instantiate(treeOB, new Vector3((RandomX), 2, 0), transform.rotation);
+            GameObject.Instantiate(treeOB, new Vector3(RandomX, 2, 0), transform.rotation);
             treeBs = treeBs + 1;
         }
         if (RandomCreate >= 301 && RandomCreate <= 350)//섬물
         {
-            GameObject.Instantiate(waterIslandOB, new Vector3((RandomX), RandomY, 0), transform.rotation);
+            GameObject.Instantiate(waterIslandOB, new Vector3(RandomX, RandomY, 0), transform.rotation);
             waterislands = waterislands + 1;
         }
     }
