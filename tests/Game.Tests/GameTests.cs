@@ -8,7 +8,7 @@ using Xunit;
 // The engine's scene and the scripts' statics are shared.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Plays the scene that examples/Play builds, one job a test.</summary>
+/// <summary>Plays the scene that examples/Play builds, one thing the game does a test.</summary>
 public class GameTests
 {
     // Each decoration's template and the count that oddtouch keeps of it; the first six are the kinds
